@@ -1,0 +1,3 @@
+using global::System;
+using global::System.Runtime.InteropServices;
+[assembly: AssemblyPatchLevel("8175")]

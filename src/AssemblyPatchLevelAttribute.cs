@@ -1,0 +1,16 @@
+using System;
+
+/// <summary>
+/// Carries a patch level string on the assembly.
+/// </summary>
+[AttributeUsage(AttributeTargets.Assembly, Inherited = false),
+System.Runtime.InteropServices.ComVisible(true),
+]
+public sealed class AssemblyPatchLevelAttribute : Attribute
+{
+    public AssemblyPatchLevelAttribute(string patchLevel)
+    {
+        PatchLevel = patchLevel;
+    }
+    public string PatchLevel { get; private set; }
+}

@@ -1,0 +1,20 @@
+using System.Windows;
+using com.sap.nw.nwbc.handlercommands;
+using com.sap.nw.nwbc.framework.style;
+using com.sap.nw.nwbc.util;
+using com.sap.nw.nwbc.util.trace;
+
+namespace NwbcThemes
+{
+    /// <summary>
+    /// Its bound RelativeSource is re-read on a theme switch, see SwitchTheme.
+    /// </summary>
+    internal class WcIconImage : ThemeImage
+    {
+        public WcIconImage() 
+        {
+
+        }
+
+    }
+}
