@@ -8,7 +8,7 @@ namespace NwbcThemes
     /// Colour helpers for themes. Lighten, Darken, Saturate and Desaturate work in HSL with h, s
     /// and l in 0..1; Spin works in HSV with hue in degrees 0..360.
     /// </summary>
-    public class ColorCalculations
+    public static class ColorCalculations
     {
         /// <summary>
         /// Lightens the given color by a given percentage.
@@ -16,7 +16,7 @@ namespace NwbcThemes
         /// <param name="color">The original color</param>
         /// <param name="percent">The given percentage</param>
         /// <returns>New color</returns>        
-        public static Color Lighten(Color color, float percent)
+        public static Color Lighten(this Color color, float percent)
         {
             double h = 0; double s = 0; double l = 0;
             RGB2HSL(color, out h, out s, out l);
@@ -37,7 +37,7 @@ namespace NwbcThemes
         /// <param name="color">The original color</param>
         /// <param name="percent">The given percentage</param>
         /// <returns>New color</returns>
-        public static Color Darken(Color color, float percent)
+        public static Color Darken(this Color color, float percent)
         {
             double h = 0; double s = 0; double l = 0;
             RGB2HSL(color, out h, out s, out l);
@@ -58,7 +58,7 @@ namespace NwbcThemes
         /// <param name="color">The original color</param>
         /// <param name="percent">The given percentage</param>
         /// <returns>New color</returns>
-        public static Color Saturate(Color color, float percent)
+        public static Color Saturate(this Color color, float percent)
         {
             double h = 0; double s = 0; double l = 0;
             RGB2HSL(color, out h, out s, out l);
@@ -77,7 +77,7 @@ namespace NwbcThemes
         /// <param name="color">The original color</param>
         /// <param name="percent">The given percentage</param>
         /// <returns>New color</returns>
-        public static Color Desaturate(Color color, float percent)
+        public static Color Desaturate(this Color color, float percent)
         {
             double h = 0; double s = 0; double l = 0;
             RGB2HSL(color, out h, out s, out l);
@@ -95,7 +95,7 @@ namespace NwbcThemes
         /// <param name="color">The original color</param>
         /// <param name="angle">The given angle</param>
         /// <returns>New color</returns>
-        public static Color Spin(Color color, float angle)
+        public static Color Spin(this Color color, float angle)
         {
             // Spin goes through HSV and System.Drawing's GetHue rather than the HSL helpers, so
             // the result is rebuilt with alpha 255 and the input alpha is lost.
@@ -121,7 +121,7 @@ namespace NwbcThemes
         /// <param name="color">The original color.</param>
         /// <param name="opacity">The given opacity in percentage.</param>
         /// <returns>New color</returns>
-        public static Color ApplyOpacity(Color color, float opacity)
+        public static Color ApplyOpacity(this Color color, float opacity)
         {
             // Opacity is a fraction 0..1 despite the summary: 0.5 gives alpha 128 after rounding.
             // Values outside 0..1 make Convert.ToByte throw OverflowException.

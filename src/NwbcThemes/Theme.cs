@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Media;
 
-using com.sap.nw.nwbc;
-using com.sap.nw.nwbc.icons;
 using com.sap.nw.nwbc.translation.api;
 using com.sap.nw.nwbc.util;
-using com.sap.nw.nwbc.util.exception;
 using com.sap.nw.nwbc.util.trace;
 
-using NwbcConfiguration.Ui;
 
 namespace NwbcThemes
 {

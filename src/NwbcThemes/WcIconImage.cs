@@ -1,6 +1,4 @@
 using System.Windows;
-using com.sap.nw.nwbc.handlercommands;
-using com.sap.nw.nwbc.framework.style;
 using com.sap.nw.nwbc.util;
 using com.sap.nw.nwbc.util.trace;
 

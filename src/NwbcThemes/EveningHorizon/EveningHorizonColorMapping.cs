@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
-using com.sap.nw.nwbc.@interface;
 using com.sap.nw.nwbc.util.trace;
 
 namespace NwbcThemes.EveningHorizon

@@ -1,4 +1,3 @@
-using com.sap.nw.nwbc.util.ui;
 using com.sap.nw.nwbc.util.trace;
 using System;
 using System.Collections.Generic;

@@ -1,0 +1,34 @@
+using System.Reflection;
+using NwbcThemes;
+using Xunit;
+
+namespace NwbcThemes.Tests
+{
+    public class ThemeTests
+    {
+        [Fact]
+        public void AssemblyCarriesItsPatchLevel()
+        {
+            var attribute = typeof(BackendTheme).Assembly.GetCustomAttribute<AssemblyPatchLevelAttribute>();
+
+            Assert.Equal("8175", attribute.PatchLevel);
+        }
+
+        [Fact]
+        public void BackendThemeDerivesItsUrlsAndParameters()
+        {
+            var theme = new BackendTheme("id", "name", "https://host/theme/");
+
+            Assert.Equal("https://host/theme/", theme.SapThemeUrlParameterValue);
+            Assert.Equal("", theme.WUIManglingParameterValue);
+            Assert.Equal("", theme.SapGuiUrlParameterValue);
+
+            theme.CssUrl = "https://host/theme/library.css";
+            Assert.Equal("https://host/theme/library.css", theme.ThemeUrl);
+
+            theme.JsnUrl = "https://host/theme/variables.json";
+            Assert.Equal("https://host/theme/.theming", theme.ThemeInfoUrl);
+            Assert.Equal("https://host/theme/variables.json", theme.ThemeUrl);
+        }
+    }
+}
