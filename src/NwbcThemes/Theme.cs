@@ -29,9 +29,9 @@ namespace NwbcThemes
 
         internal void RestoreInitialValue(string propertyName)
         {
-            // Only non-public instance properties are found, so the public URL-parameter
-            // properties are not matched by this lookup.
-            PropertyInfo pi = GetType().GetProperty(propertyName, BindingFlags.NonPublic | BindingFlags.Instance);
+            // Looked up on Theme, where the recorded URL-parameter properties are declared, so a
+            // subclass that overrides only their getter still finds the setter.
+            PropertyInfo pi = typeof(Theme).GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance);
             if (pi != null)
             {
                 // A property is restored only if a non-null first value was recorded for it.

@@ -107,7 +107,15 @@ namespace NwbcThemes
                         ImageBehavior.SetAnimatedSource(image, null);
                         // Reset to null first; setting the same value again would not trigger a
                         // reload.
-                        ImageBehavior.SetAnimatedSource(image, animatedSource);
+                        try
+                        {
+                            ImageBehavior.SetAnimatedSource(image, animatedSource);
+                        }
+                        catch (Exception ex)
+                        {
+                            // An image missing in both themes must not stop the other images.
+                            DebugUtil.IgnoreException(ex, "");
+                        }
                     }
                     else
                     {
@@ -123,7 +131,15 @@ namespace NwbcThemes
                             if (url.StartsWith(oldBase.AbsoluteUri))
                             {
                                 string relativeSource = url.Substring(oldBase.AbsoluteUri.Length);
-                                image.Source = GetSourceFromRelativePath(relativeSource);
+                                try
+                                {
+                                    image.Source = GetSourceFromRelativePath(relativeSource);
+                                }
+                                catch (Exception ex)
+                                {
+                                    // An image missing in both themes must not stop the other images.
+                                    DebugUtil.IgnoreException(ex, "");
+                                }
                             }
                         }
                     }
@@ -176,7 +192,7 @@ namespace NwbcThemes
             }
             catch (System.Exception ex)
             {
-                if (!relativePath.Contains("/" + DefaultTheme + "/"))
+                if (!source.AbsoluteUri.Contains("/" + DefaultTheme + "/"))
                 {
                     com.sap.nw.nwbc.util.trace.Log.Warn("No themed imaged for: " + source + " : " + ex.Message);
                 }
@@ -185,7 +201,7 @@ namespace NwbcThemes
                     com.sap.nw.nwbc.util.trace.Log.LogException(ex, "Failed to load image from resources: " + source);
                 }
                 // On failure this falls back to the default theme's asset. That fallback is not
-                // guarded, so it may fail on its own.
+                // guarded, so it may fail on its own; SwitchTheme catches that per image.
                 return new BitmapImage(new Uri(DefaultBase, relativePath));
             }
         }

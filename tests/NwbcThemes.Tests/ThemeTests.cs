@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using NwbcThemes;
 using Xunit;
@@ -29,6 +30,19 @@ namespace NwbcThemes.Tests
             theme.JsnUrl = "https://host/theme/variables.json";
             Assert.Equal("https://host/theme/.theming", theme.ThemeInfoUrl);
             Assert.Equal("https://host/theme/variables.json", theme.ThemeUrl);
+        }
+
+        [Fact]
+        public void ThemeRestoresTheFirstRecordedParameterValue()
+        {
+            var theme = (Theme)Activator.CreateInstance(typeof(Theme), nonPublic: true);
+            theme.SapThemeUrlParameterValue = "first";
+            theme.SapThemeUrlParameterValue = "second";
+
+            typeof(Theme).GetMethod("RestoreInitialValue", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(theme, new object[] { "SapThemeUrlParameterValue" });
+
+            Assert.Equal("first", theme.SapThemeUrlParameterValue);
         }
     }
 }
