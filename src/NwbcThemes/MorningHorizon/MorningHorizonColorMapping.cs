@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 using com.sap.nw.nwbc.util.trace;
@@ -28,7 +29,7 @@ namespace NwbcThemes.MorningHorizon
         /// That value is looked up in the input like any other and is not taken from
         /// Colors.Transparent.
         /// </summary>
-        public ResourceDictionary MapColors(System.Collections.Generic.Dictionary<string, System.Windows.Media.Color> baseColors)
+        public ResourceDictionary MapColors(Dictionary<string, Color> baseColors)
         {
             // All entries are added one at a time inside a single try. A missing input key throws
             // KeyNotFoundException at that line. Every resource after it is skipped, and the ones
@@ -39,14 +40,14 @@ namespace NwbcThemes.MorningHorizon
                 // The active header is the brand colour passed through Darken with 13. Its "2"
                 // twin on the next line uses the same expression and must be changed with it, so
                 // both header gradient stops stay equal.
-                _resourceDictionary.Add("sapWindowHeaderBackgroundColor", new SolidColorBrush(ColorCalculations.@Darken(baseColors["sapBrandColor"], 13)));
-                _resourceDictionary.Add("sapWindowHeaderBackgroundColor2", new SolidColorBrush(ColorCalculations.@Darken(baseColors["sapBrandColor"], 13)));
+                _resourceDictionary.Add("sapWindowHeaderBackgroundColor", new SolidColorBrush(ColorCalculations.Darken(baseColors["sapBrandColor"], 13)));
+                _resourceDictionary.Add("sapWindowHeaderBackgroundColor2", new SolidColorBrush(ColorCalculations.Darken(baseColors["sapBrandColor"], 13)));
                 // The inactive header desaturates the brand colour by 55 and then lightens the
                 // result by 16. These two steps are nested, so the order matters: lightening is
                 // applied to the already desaturated colour. The "2Inactive" twin repeats the same
                 // calculation.
-                _resourceDictionary.Add("sapWindowHeaderBackgroundColorInactive", new SolidColorBrush(ColorCalculations.@Lighten(ColorCalculations.@Desaturate(baseColors["sapBrandColor"], 55), 16f)));
-                _resourceDictionary.Add("sapWindowHeaderBackgroundColor2Inactive", new SolidColorBrush(ColorCalculations.@Lighten(ColorCalculations.@Desaturate(baseColors["sapBrandColor"], 55), 16f)));
+                _resourceDictionary.Add("sapWindowHeaderBackgroundColorInactive", new SolidColorBrush(ColorCalculations.Lighten(ColorCalculations.Desaturate(baseColors["sapBrandColor"], 55), 16f)));
+                _resourceDictionary.Add("sapWindowHeaderBackgroundColor2Inactive", new SolidColorBrush(ColorCalculations.Lighten(ColorCalculations.Desaturate(baseColors["sapBrandColor"], 55), 16f)));
                 // The plain window and shell window backgrounds share sapBackgroundColor. The same
                 // input also feeds the canvas, scroll viewer, workspace header and taskbar icon
                 // entries further down.
@@ -58,8 +59,8 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("sapAboutWindowBackgroundColor", new SolidColorBrush(baseColors["sapBaseColor"]));
                 // Both border entries here store the Color itself, not a brush. Templates that
                 // bind them as a Brush will not receive a SolidColorBrush from this mapping.
-                _resourceDictionary.Add("sapWindowBorderColorActive", (baseColors["sapShell_InteractiveBorderColor"]));
-                _resourceDictionary.Add("sapWindowBorderColorInactive", (baseColors["sapShell_InteractiveBorderColor"]));
+                _resourceDictionary.Add("sapWindowBorderColorActive", baseColors["sapShell_InteractiveBorderColor"]);
+                _resourceDictionary.Add("sapWindowBorderColorInactive", baseColors["sapShell_InteractiveBorderColor"]);
                 _resourceDictionary.Add("sapWindowButtonBorderColor", new SolidColorBrush(baseColors["sapBaseColor"]));
                 _resourceDictionary.Add("sapWindowButtonDownFillColor", new SolidColorBrush(baseColors["sapHighlightColor"]));
                 _resourceDictionary.Add("sapDialogButtonAreaBackgroundColor", new SolidColorBrush(baseColors["sapBaseColor"]));
@@ -77,7 +78,7 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("sapMenuSelectionBorderColor", new SolidColorBrush(baseColors["sapSelectedColor"]));
                 // sapTabIconGlowColor is stored as a Color, which suits effect or gradient
                 // properties that take a Color rather than a Brush.
-                _resourceDictionary.Add("sapTabIconGlowColor", (baseColors["sapSelectedColor"]));
+                _resourceDictionary.Add("sapTabIconGlowColor", baseColors["sapSelectedColor"]);
                 _resourceDictionary.Add("sapTabIconHoverBorderColor", new SolidColorBrush(baseColors["sapBrandColor"]));
                 // Overflow and new-tab button backgrounds and borders take the input's
                 // "Transparent" entry. Whatever colour the theme supplies under that key is used
@@ -95,14 +96,14 @@ namespace NwbcThemes.MorningHorizon
                 // Both selected-tab gradient stops are the same sapShellColor, stored as bare
                 // Colors. The selected tab therefore renders flat while keeping its two-stop
                 // shape.
-                _resourceDictionary.Add("sapTabSelectedBackgroundGradientColor1", (baseColors["sapShellColor"]));
-                _resourceDictionary.Add("sapTabSelectedBackgroundGradientColor2", (baseColors["sapShellColor"]));
+                _resourceDictionary.Add("sapTabSelectedBackgroundGradientColor1", baseColors["sapShellColor"]);
+                _resourceDictionary.Add("sapTabSelectedBackgroundGradientColor2", baseColors["sapShellColor"]);
                 _resourceDictionary.Add("sapTabContainerBottomLineColor", new SolidColorBrush(baseColors["sapList_BorderColor"]));
                 _resourceDictionary.Add("sapTabSeparatorLineColor", new SolidColorBrush(baseColors["sapToolbar_SeparatorColor"]));
                 _resourceDictionary.Add("sapTabLoadingAnimationColor", new SolidColorBrush(baseColors["sapContent_BusyColor"]));
                 // sapLoadingAnimationColor is a Color, while its neighbours on the lines above and
                 // below are brushes built from the same or a related input.
-                _resourceDictionary.Add("sapLoadingAnimationColor", (baseColors["sapContent_BusyColor"]));
+                _resourceDictionary.Add("sapLoadingAnimationColor", baseColors["sapContent_BusyColor"]);
                 _resourceDictionary.Add("sapDialogButtonAreaProgressIndicatorColor", new SolidColorBrush(baseColors["sapContent_BusyColor"]));
                 _resourceDictionary.Add("sapLoadingAnimationColorBright", new SolidColorBrush(baseColors["sapBackgroundColor"]));
                 _resourceDictionary.Add("sapLoadingAnimationColorDark", new SolidColorBrush(baseColors["sapContent_BusyColor"]));
@@ -115,10 +116,10 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("sapControlBackground", new SolidColorBrush(baseColors["sapShellColor"]));
                 _resourceDictionary.Add("sapControlBorderColorDisabled", new SolidColorBrush(baseColors["sapList_BorderColor"]));
                 // The disabled control background is sapList_Background after ApplyOpacity with
-                // 0.400000006f. That literal is the float value written as 0.4f. The same factor
+                // 0.4f. That literal is the float value written as 0.4f. The same factor
                 // is used for the other disabled overlays and disabled text colours below, so
                 // changing one without the others makes the disabled states differ.
-                _resourceDictionary.Add("sapControlBackgroundDisabled", new SolidColorBrush(ColorCalculations.@ApplyOpacity(baseColors["sapList_Background"], 0.400000006f)));
+                _resourceDictionary.Add("sapControlBackgroundDisabled", new SolidColorBrush(ColorCalculations.ApplyOpacity(baseColors["sapList_Background"], 0.4f)));
                 _resourceDictionary.Add("sapCaretBackgroundColor", new SolidColorBrush(baseColors["sapList_Background"]));
                 _resourceDictionary.Add("sapStatusBarSeperatorColor", new SolidColorBrush(baseColors["sapShellColor"]));
                 _resourceDictionary.Add("sapStatusBarSeperatorColor2", new SolidColorBrush(baseColors["sapList_BorderColor"]));
@@ -132,11 +133,11 @@ namespace NwbcThemes.MorningHorizon
                 // first. The identical expression appears for the drop-down border and the input
                 // field border, and for the disabled input border with opacity added. All four
                 // must be edited together to keep fields consistent.
-                _resourceDictionary.Add("sapLaunchBoxBorderColor", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@Lighten(ColorCalculations.@Desaturate(ColorCalculations.@Spin(baseColors["sapField_BorderColor"], 359f), 5f), 43), 0.9, baseColors["sapField_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapLaunchBoxBorderColor", ColorCalculations.GetLinearGradientBrush(ColorCalculations.Lighten(ColorCalculations.Desaturate(ColorCalculations.Spin(baseColors["sapField_BorderColor"], 359f), 5f), 43), 0.9, baseColors["sapField_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
                 // Hover variant of the gradient above. It uses a single Lighten by 42 on
                 // sapField_Hover_BorderColor, with the same 0.9 and 1 stops and direction. It is
                 // repeated for the drop-down and input field hover borders.
-                _resourceDictionary.Add("sapLaunchBoxHoverBorderColor", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@Lighten(baseColors["sapField_Hover_BorderColor"], 42), 0.9, baseColors["sapField_Hover_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapLaunchBoxHoverBorderColor", ColorCalculations.GetLinearGradientBrush(ColorCalculations.Lighten(baseColors["sapField_Hover_BorderColor"], 42), 0.9, baseColors["sapField_Hover_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
                 _resourceDictionary.Add("sapLaunchBoxActiveBorderColor", new SolidColorBrush(baseColors["sapField_Active_BorderColor"]));
                 _resourceDictionary.Add("sapLaunchBoxMagnifierIconColor", new SolidColorBrush(baseColors["sapHighlightColor"]));
                 _resourceDictionary.Add("sapLaunchBoxBackgroundColor", new SolidColorBrush(baseColors["sapField_Background"]));
@@ -206,18 +207,18 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("sapButtonInnerBorderColorHover", new SolidColorBrush(baseColors["sapButton_Lite_BorderColor"]));
                 // Both content shadow entries are bare Colors taken from the input's "Transparent"
                 // key.
-                _resourceDictionary.Add("sapContentShadowColor", (baseColors["Transparent"]));
-                _resourceDictionary.Add("sapContentShadowColorToggled", (baseColors["Transparent"]));
+                _resourceDictionary.Add("sapContentShadowColor", baseColors["Transparent"]);
+                _resourceDictionary.Add("sapContentShadowColorToggled", baseColors["Transparent"]);
                 _resourceDictionary.Add("sapHeaderButtonBackground", new SolidColorBrush(baseColors["Transparent"]));
                 // The header button hover colour darkens the brand colour by 23, which is 10 more
                 // than the window header's 13. This keeps the hovered button distinguishable from
                 // the header behind it. The shell window header button hover below uses the same
                 // value.
-                _resourceDictionary.Add("sapHeaderButtonBackgroundHover", new SolidColorBrush(ColorCalculations.@Darken(baseColors["sapBrandColor"], 23)));
+                _resourceDictionary.Add("sapHeaderButtonBackgroundHover", new SolidColorBrush(ColorCalculations.Darken(baseColors["sapBrandColor"], 23)));
                 _resourceDictionary.Add("sapHeaderButtonBackgroundPressed", new SolidColorBrush(baseColors["Transparent"]));
                 _resourceDictionary.Add("sapHeaderButtonBorderColorPressed", new SolidColorBrush(baseColors["sapContent_ContrastTextColor"]));
                 _resourceDictionary.Add("sapHeaderButtonHoverBorder", new SolidColorBrush(baseColors["sapButton_Hover_BorderColor"]));
-                _resourceDictionary.Add("sapShellwindowHeaderButtonBackgroundHover", new SolidColorBrush(ColorCalculations.@Darken(baseColors["sapBrandColor"], 23)));
+                _resourceDictionary.Add("sapShellwindowHeaderButtonBackgroundHover", new SolidColorBrush(ColorCalculations.Darken(baseColors["sapBrandColor"], 23)));
                 _resourceDictionary.Add("sapShellwindowHeaderButtonBackgroundPressed", new SolidColorBrush(baseColors["Transparent"]));
                 _resourceDictionary.Add("sapShellwindowHeaderButtonHoverBorder", new SolidColorBrush(baseColors["sapButton_Hover_BorderColor"]));
                 _resourceDictionary.Add("sapDefaultButtonBackgroundColor", new SolidColorBrush(baseColors["sapButton_Emphasized_Background"]));
@@ -230,26 +231,26 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("sapCheckBoxIconColor", new SolidColorBrush(baseColors["sapContent_Selected_ForegroundColor"]));
                 _resourceDictionary.Add("sapCheckBoxIconBackground", new SolidColorBrush(baseColors["sapField_Background"]));
                 _resourceDictionary.Add("sapCheckBoxIconHoverBorder", new SolidColorBrush(baseColors["sapField_Hover_BorderColor"]));
-                _resourceDictionary.Add("sapCheckBoxDisabledOverlay", new SolidColorBrush(ColorCalculations.@ApplyOpacity(baseColors["sapShellColor"], 0.400000006f)));
+                _resourceDictionary.Add("sapCheckBoxDisabledOverlay", new SolidColorBrush(ColorCalculations.ApplyOpacity(baseColors["sapShellColor"], 0.4f)));
                 _resourceDictionary.Add("sapCheckBoxReadOnlyBackground", new SolidColorBrush(baseColors["sapField_ReadOnly_Background"]));
                 _resourceDictionary.Add("sapDropDownHoverColor", new SolidColorBrush(baseColors["sapField_Hover_Background"]));
                 _resourceDictionary.Add("sapDropDownDownColor", new SolidColorBrush(baseColors["sapField_Background"]));
                 _resourceDictionary.Add("sapDropDownBorderDownColor", new SolidColorBrush(baseColors["sapField_Active_BorderColor"]));
                 // Same gradient as sapLaunchBoxBorderColor, so drop-down borders match the launch
                 // box.
-                _resourceDictionary.Add("sapDropDownBorderColor", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@Lighten(ColorCalculations.@Desaturate(ColorCalculations.@Spin(baseColors["sapField_BorderColor"], 359f), 5f), 43), 0.9, baseColors["sapField_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
-                _resourceDictionary.Add("sapDropDownBorderHoverColor", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@Lighten(baseColors["sapField_Hover_BorderColor"], 42), 0.9, baseColors["sapField_Hover_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapDropDownBorderColor", ColorCalculations.GetLinearGradientBrush(ColorCalculations.Lighten(ColorCalculations.Desaturate(ColorCalculations.Spin(baseColors["sapField_BorderColor"], 359f), 5f), 43), 0.9, baseColors["sapField_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapDropDownBorderHoverColor", ColorCalculations.GetLinearGradientBrush(ColorCalculations.Lighten(baseColors["sapField_Hover_BorderColor"], 42), 0.9, baseColors["sapField_Hover_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
                 _resourceDictionary.Add("sapDropDownItemHoverBackgroundColor", new SolidColorBrush(baseColors["sapList_Hover_Background"]));
                 _resourceDictionary.Add("sapDropDownItemSelectedBackgroundColor", new SolidColorBrush(baseColors["sapList_SelectionBackgroundColor"]));
                 _resourceDictionary.Add("sapDropDownItemSelectedHoverBackgroundColor", new SolidColorBrush(baseColors["sapList_Hover_SelectionBackground"]));
                 _resourceDictionary.Add("sapDropDownPopupBackground", new SolidColorBrush(baseColors["sapList_Background"]));
-                _resourceDictionary.Add("sapMenuPopupBorderColor", new SolidColorBrush(ColorCalculations.@ApplyOpacity(baseColors["sapContent_ContrastShadowColor"], 0.349999994f)));
-                _resourceDictionary.Add("sapDropDownPopupBorderColor", new SolidColorBrush(ColorCalculations.@ApplyOpacity(baseColors["sapContent_ContrastShadowColor"], 0.349999994f)));
+                _resourceDictionary.Add("sapMenuPopupBorderColor", new SolidColorBrush(ColorCalculations.ApplyOpacity(baseColors["sapContent_ContrastShadowColor"], 0.35f)));
+                _resourceDictionary.Add("sapDropDownPopupBorderColor", new SolidColorBrush(ColorCalculations.ApplyOpacity(baseColors["sapContent_ContrastShadowColor"], 0.35f)));
                 _resourceDictionary.Add("sapDropDownButtonTextColor", new SolidColorBrush(baseColors["sapField_TextColor"]));
                 // The drop-down button border spins sapField_Hover_BorderColor by 6.8334 and then
                 // lightens it by 47.8431. It is a flat brush, unlike the gradient borders around
                 // it.
-                _resourceDictionary.Add("sapDropDownButtonBorderColor", new SolidColorBrush(ColorCalculations.@Lighten(ColorCalculations.@Spin(baseColors["sapField_Hover_BorderColor"], 6.8334f), 47.8431f)));
+                _resourceDictionary.Add("sapDropDownButtonBorderColor", new SolidColorBrush(ColorCalculations.Lighten(ColorCalculations.Spin(baseColors["sapField_Hover_BorderColor"], 6.8334f), 47.8431f)));
                 _resourceDictionary.Add("sapSliderTrackBackground", new SolidColorBrush(baseColors["sapSlider_Background"]));
                 _resourceDictionary.Add("sapSliderTrackBorder", new SolidColorBrush(baseColors["sapSlider_BorderColor"]));
                 _resourceDictionary.Add("sapSliderTrackValueBackground", new SolidColorBrush(baseColors["sapSlider_Selected_Background"]));
@@ -265,14 +266,14 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("sapListBoxItemSelectionBackgroundColor", new SolidColorBrush(baseColors["sapList_SelectionBackgroundColor"]));
                 _resourceDictionary.Add("sapInputFieldBackground", new SolidColorBrush(baseColors["sapField_Background"]));
                 // Same gradient as sapLaunchBoxBorderColor, applied to input fields.
-                _resourceDictionary.Add("sapInputFieldBorderColor", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@Lighten(ColorCalculations.@Desaturate(ColorCalculations.@Spin(baseColors["sapField_BorderColor"], 359f), 5f), 43), 0.9, baseColors["sapField_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
-                _resourceDictionary.Add("sapInputFieldBorderColorHover", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@Lighten(baseColors["sapField_Hover_BorderColor"], 42), 0.9, baseColors["sapField_Hover_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapInputFieldBorderColor", ColorCalculations.GetLinearGradientBrush(ColorCalculations.Lighten(ColorCalculations.Desaturate(ColorCalculations.Spin(baseColors["sapField_BorderColor"], 359f), 5f), 43), 0.9, baseColors["sapField_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapInputFieldBorderColorHover", ColorCalculations.GetLinearGradientBrush(ColorCalculations.Lighten(baseColors["sapField_Hover_BorderColor"], 42), 0.9, baseColors["sapField_Hover_BorderColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
                 _resourceDictionary.Add("sapInputFieldActiveBorderColor", new SolidColorBrush(baseColors["sapField_Active_BorderColor"]));
                 // Disabled input border. Both stops of the normal input border gradient are passed
                 // through ApplyOpacity 0.4f: the derived stop at offset 0.9 and the raw
                 // sapField_BorderColor stop at offset 1. The positions and direction match the
                 // enabled border, so only the alpha changes between the two states.
-                _resourceDictionary.Add("sapInputFieldBorderColorDisabled", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@ApplyOpacity(ColorCalculations.@Lighten(ColorCalculations.@Desaturate(ColorCalculations.@Spin(baseColors["sapField_BorderColor"], 359f), 5f), 43), 0.400000006f), 0.9, ColorCalculations.@ApplyOpacity(baseColors["sapField_BorderColor"], 0.400000006f), 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapInputFieldBorderColorDisabled", ColorCalculations.GetLinearGradientBrush(ColorCalculations.ApplyOpacity(ColorCalculations.Lighten(ColorCalculations.Desaturate(ColorCalculations.Spin(baseColors["sapField_BorderColor"], 359f), 5f), 43), 0.4f), 0.9, ColorCalculations.ApplyOpacity(baseColors["sapField_BorderColor"], 0.4f), 1, new Point(0.5, 0), new Point(0.5, 1)));
                 _resourceDictionary.Add("sapInputFieldBackgroundDisabled", new SolidColorBrush(baseColors["sapField_Background"]));
                 _resourceDictionary.Add("sapInputFieldBorderColorReadOnly", new SolidColorBrush(baseColors["sapField_ReadOnly_BorderColor"]));
                 _resourceDictionary.Add("sapInputFieldBackgroundReadOnly", new SolidColorBrush(baseColors["sapField_ReadOnly_Background"]));
@@ -282,8 +283,8 @@ namespace NwbcThemes.MorningHorizon
                 // 33 for the 0.9 stop, and ends on the raw warning colour at 1. The hover entry on
                 // the next line is the identical brush, so hovering a warning field does not
                 // change its border.
-                _resourceDictionary.Add("sapInputFieldBorderColorWarning", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@Lighten(ColorCalculations.@Spin(baseColors["sapField_WarningColor"], 24f), 33f), 0.9, baseColors["sapField_WarningColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
-                _resourceDictionary.Add("sapInputFieldBorderColorWarningHover", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@Lighten(ColorCalculations.@Spin(baseColors["sapField_WarningColor"], 24f), 33f), 0.9, baseColors["sapField_WarningColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapInputFieldBorderColorWarning", ColorCalculations.GetLinearGradientBrush(ColorCalculations.Lighten(ColorCalculations.Spin(baseColors["sapField_WarningColor"], 24f), 33f), 0.9, baseColors["sapField_WarningColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapInputFieldBorderColorWarningHover", ColorCalculations.GetLinearGradientBrush(ColorCalculations.Lighten(ColorCalculations.Spin(baseColors["sapField_WarningColor"], 24f), 33f), 0.9, baseColors["sapField_WarningColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
                 _resourceDictionary.Add("sapInputFieldBackgroundWarningHover", new SolidColorBrush(baseColors["sapField_Hover_Background"]));
                 _resourceDictionary.Add("sapInputFieldBackgroundWarningReadOnly", new SolidColorBrush(baseColors["sapField_WarningBackground"]));
                 _resourceDictionary.Add("sapInputFieldBorderColorWarningReadOnly", new SolidColorBrush(baseColors["sapField_WarningColor"]));
@@ -292,9 +293,9 @@ namespace NwbcThemes.MorningHorizon
                 // The error border gradient spins sapField_InvalidColor by 331, desaturates it by
                 // 9 and lightens it by 42 for the 0.9 stop, and ends on the raw invalid colour at
                 // 1. The hover entry two lines down repeats it exactly.
-                _resourceDictionary.Add("sapInputFieldBorderColorError", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@Lighten(ColorCalculations.@Desaturate(ColorCalculations.@Spin(baseColors["sapField_InvalidColor"], 331f), 9f), 42), 0.9, baseColors["sapField_InvalidColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapInputFieldBorderColorError", ColorCalculations.GetLinearGradientBrush(ColorCalculations.Lighten(ColorCalculations.Desaturate(ColorCalculations.Spin(baseColors["sapField_InvalidColor"], 331f), 9f), 42), 0.9, baseColors["sapField_InvalidColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
                 _resourceDictionary.Add("sapInputFieldBackgroundErrorHover", new SolidColorBrush(baseColors["sapField_Hover_Background"]));
-                _resourceDictionary.Add("sapInputFieldBorderColorErrorHover", ColorCalculations.@GetLinearGradientBrush(ColorCalculations.@Lighten(ColorCalculations.@Desaturate(ColorCalculations.@Spin(baseColors["sapField_InvalidColor"], 331f), 9f), 42), 0.9, baseColors["sapField_InvalidColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
+                _resourceDictionary.Add("sapInputFieldBorderColorErrorHover", ColorCalculations.GetLinearGradientBrush(ColorCalculations.Lighten(ColorCalculations.Desaturate(ColorCalculations.Spin(baseColors["sapField_InvalidColor"], 331f), 9f), 42), 0.9, baseColors["sapField_InvalidColor"], 1, new Point(0.5, 0), new Point(0.5, 1)));
                 _resourceDictionary.Add("sapInputFieldBackgroundErrorReadOnly", new SolidColorBrush(baseColors["sapField_InvalidBackground"]));
                 _resourceDictionary.Add("sapInputFieldBorderColorErrorReadOnly", new SolidColorBrush(baseColors["sapField_InvalidColor"]));
                 _resourceDictionary.Add("sapInputFieldBorderColorErrorActive", new SolidColorBrush(baseColors["sapField_InvalidColor"]));
@@ -334,7 +335,7 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("TreeViewBulletColor", new SolidColorBrush(baseColors["sapList_TextColor"]));
                 _resourceDictionary.Add("TreeViewFolderIconColor", new SolidColorBrush(baseColors["sapList_TextColor"]));
                 // FocusContrastColorDark is a bare Color from the "Transparent" key.
-                _resourceDictionary.Add("FocusContrastColorDark", (baseColors["Transparent"]));
+                _resourceDictionary.Add("FocusContrastColorDark", baseColors["Transparent"]);
                 _resourceDictionary.Add("FontIconBitmapsBrush", new SolidColorBrush(baseColors["sapContent_LabelColor"]));
                 _resourceDictionary.Add("TaskbarFontIconBitmapsBrush", new SolidColorBrush(baseColors["sapBackgroundColor"]));
                 _resourceDictionary.Add("ShellSegmentedButtonBackgroundColor", new SolidColorBrush(baseColors["sapButton_Background"]));
@@ -363,7 +364,7 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("DragDropBorderBrush1", new SolidColorBrush(baseColors["sapHighlightColor"]));
                 // The second drag-and-drop brush is the highlight colour at half opacity. Paired
                 // with the full-strength brush above, it gives a two-tone border from one input.
-                _resourceDictionary.Add("DragDropBorderBrush2", new SolidColorBrush(ColorCalculations.@ApplyOpacity(baseColors["sapHighlightColor"], 0.5f)));
+                _resourceDictionary.Add("DragDropBorderBrush2", new SolidColorBrush(ColorCalculations.ApplyOpacity(baseColors["sapHighlightColor"], 0.5f)));
                 _resourceDictionary.Add("NewTabPageGroupBoxHeaderBackGroundColor", new SolidColorBrush(baseColors["sapList_HeaderBackground"]));
                 _resourceDictionary.Add("NewTabPageGroupBoxHeaderBorderColor", new SolidColorBrush(baseColors["sapTile_BorderColor"]));
                 _resourceDictionary.Add("NewTabPageGroupBoxItemDividerColor", new SolidColorBrush(baseColors["sapList_BorderColor"]));
@@ -384,7 +385,7 @@ namespace NwbcThemes.MorningHorizon
                 // Disabled menu text desaturates sapList_TextColor by 36 and then lightens it by
                 // 34. sapControlTextColorDisabled uses the same formula, so the two stay visually
                 // identical.
-                _resourceDictionary.Add("sapMenuItemTextColorDisabled", new SolidColorBrush(ColorCalculations.@Lighten(ColorCalculations.@Desaturate(baseColors["sapList_TextColor"], 36), 34)));
+                _resourceDictionary.Add("sapMenuItemTextColorDisabled", new SolidColorBrush(ColorCalculations.Lighten(ColorCalculations.Desaturate(baseColors["sapList_TextColor"], 36), 34)));
                 _resourceDictionary.Add("sapTabsTextColor", new SolidColorBrush(baseColors["sapContent_Selected_ForegroundColor"]));
                 _resourceDictionary.Add("sapTabsUnselectedTextColor", new SolidColorBrush(baseColors["sapTextColor"]));
                 _resourceDictionary.Add("sapLaunchTextColor", new SolidColorBrush(baseColors["sapField_TextColor"]));
@@ -412,7 +413,7 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("sapCompactHeaderTextColor", new SolidColorBrush(baseColors["sapHighlightColor"]));
                 // Must match sapMenuItemTextColorDisabled, which uses the same desaturate-36 and
                 // lighten-34 formula.
-                _resourceDictionary.Add("sapControlTextColorDisabled", new SolidColorBrush(ColorCalculations.@Lighten(ColorCalculations.@Desaturate(baseColors["sapList_TextColor"], 36), 34)));
+                _resourceDictionary.Add("sapControlTextColorDisabled", new SolidColorBrush(ColorCalculations.Lighten(ColorCalculations.Desaturate(baseColors["sapList_TextColor"], 36), 34)));
                 _resourceDictionary.Add("sapHeaderTextColor", new SolidColorBrush(baseColors["sapContent_ContrastTextColor"]));
                 _resourceDictionary.Add("sapShellwindowHeaderTextColor", new SolidColorBrush(baseColors["sapContent_ContrastTextColor"]));
                 _resourceDictionary.Add("sapDialogCategoryTextColor", new SolidColorBrush(baseColors["sapTextColor"]));
@@ -421,15 +422,15 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("sapCheckBoxTextColor", new SolidColorBrush(baseColors["sapField_TextColor"]));
                 // Disabled checkbox, input and list text use ApplyOpacity 0.4f on their normal
                 // text colour, rather than the lighten formula used for menus and controls.
-                _resourceDictionary.Add("sapCheckBoxTextColorDisabled", new SolidColorBrush(ColorCalculations.@ApplyOpacity(baseColors["sapField_TextColor"], 0.400000006f)));
+                _resourceDictionary.Add("sapCheckBoxTextColorDisabled", new SolidColorBrush(ColorCalculations.ApplyOpacity(baseColors["sapField_TextColor"], 0.4f)));
                 _resourceDictionary.Add("sapDropDownTextColor", new SolidColorBrush(baseColors["sapList_TextColor"]));
                 _resourceDictionary.Add("sapDropDownTextColorHover", new SolidColorBrush(baseColors["sapList_TextColor"]));
                 _resourceDictionary.Add("sapInputFieldTextColor", new SolidColorBrush(baseColors["sapField_TextColor"]));
-                _resourceDictionary.Add("sapInputFieldTextColorDisabled", new SolidColorBrush(ColorCalculations.@ApplyOpacity(baseColors["sapField_TextColor"], 0.400000006f)));
+                _resourceDictionary.Add("sapInputFieldTextColorDisabled", new SolidColorBrush(ColorCalculations.ApplyOpacity(baseColors["sapField_TextColor"], 0.4f)));
                 _resourceDictionary.Add("sapInputFieldTextColorReadOnly", new SolidColorBrush(baseColors["sapField_TextColor"]));
                 _resourceDictionary.Add("sapMessagePopupTextColor", new SolidColorBrush(baseColors["sapTextColor"]));
                 _resourceDictionary.Add("sapListBoxTextColor", new SolidColorBrush(baseColors["sapList_TextColor"]));
-                _resourceDictionary.Add("sapListBoxTextColorDisabled", new SolidColorBrush(ColorCalculations.@ApplyOpacity(baseColors["sapList_TextColor"], 0.400000006f)));
+                _resourceDictionary.Add("sapListBoxTextColorDisabled", new SolidColorBrush(ColorCalculations.ApplyOpacity(baseColors["sapList_TextColor"], 0.4f)));
                 _resourceDictionary.Add("sapListBoxTextColorHover", new SolidColorBrush(baseColors["sapList_TextColor"]));
                 _resourceDictionary.Add("sapListBoxTextColorHoverNew", new SolidColorBrush(baseColors["sapList_TextColor"]));
                 _resourceDictionary.Add("sapListBoxTextColorSelection", new SolidColorBrush(baseColors["sapList_TextColor"]));
