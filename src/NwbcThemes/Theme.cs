@@ -16,7 +16,7 @@ namespace NwbcThemes
     public class Theme
     {
         internal const string SapThemeUrlParameterName = "sap-theme";
-        internal const string SapBcBcColor = "sap-nwbc-color";
+        internal const string SapNwbcColor = "sap-nwbc-color";
 
         protected string _sapThemeUrlParameterValue;
         protected string _wUIManglingParameterValue;
@@ -188,9 +188,9 @@ namespace NwbcThemes
         /// <summary>
         /// The theme root URL doubles as the sap-theme parameter until it is set otherwise.
         /// </summary>
-        public BackendTheme(string tehemId, string name, string themeRootUrl)
+        public BackendTheme(string themeId, string name, string themeRootUrl)
         {
-            _themeId = tehemId;
+            _themeId = themeId;
             _themeRootUrl = themeRootUrl;
             _name = name;
             _sapThemeUrlParameterValue = themeRootUrl;
