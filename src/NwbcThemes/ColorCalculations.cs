@@ -275,7 +275,7 @@ namespace NwbcThemes
             }
 
             Color color = new Color();
-            color.A = (byte)255;
+            color.A = 255;
             // Channels are 0..1 here; Convert.ToByte rounds, so 0.5 gives 128.
             color.R = Convert.ToByte(r * 255.0f);
             color.G = Convert.ToByte(g * 255.0f);

@@ -33,7 +33,6 @@ namespace NwbcThemes.ColorMappingUtil {
         /// are caught and logged.
         /// </summary>
         public ThemeData Parse(String localFilePath) {
-            ThemeData td = new ThemeData();
             string json = string.Empty;
 
             using (var stream = new StreamReader(localFilePath)) {
