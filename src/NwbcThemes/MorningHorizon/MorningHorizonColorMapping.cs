@@ -116,9 +116,8 @@ namespace NwbcThemes.MorningHorizon
                 _resourceDictionary.Add("sapControlBackground", new SolidColorBrush(baseColors["sapShellColor"]));
                 _resourceDictionary.Add("sapControlBorderColorDisabled", new SolidColorBrush(baseColors["sapList_BorderColor"]));
                 // The disabled control background is sapList_Background after ApplyOpacity with
-                // 0.4f. That literal is the float value written as 0.4f. The same factor
-                // is used for the other disabled overlays and disabled text colours below, so
-                // changing one without the others makes the disabled states differ.
+                // 0.4f. The same factor is used for the other disabled overlays and disabled text
+                // colours below, so changing one without the others makes the disabled states differ.
                 _resourceDictionary.Add("sapControlBackgroundDisabled", new SolidColorBrush(ColorCalculations.ApplyOpacity(baseColors["sapList_Background"], 0.4f)));
                 _resourceDictionary.Add("sapCaretBackgroundColor", new SolidColorBrush(baseColors["sapList_Background"]));
                 _resourceDictionary.Add("sapStatusBarSeperatorColor", new SolidColorBrush(baseColors["sapShellColor"]));
